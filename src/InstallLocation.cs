@@ -56,7 +56,7 @@ namespace TalnoRel
         public string GetFreeSpaceForPath(string path)
         {
             // Get the drive letter from the path
-            string driveLetter = Path.GetPathRoot(m_installFolder);
+            string driveLetter = Path.GetPathRoot(path);
 
             // Ensure the drive letter is valid
             string freeSpace = "Unknown";
