@@ -33,6 +33,7 @@ namespace TalnoRel
             SpaceRequiredLabel = new Label();
             SpaceAvailableLabel = new Label();
             SetupInstructionsLabel = new Label();
+            DesktopShortcutCheckBox = new CheckBox();
             InstallationLocationSelectionPanel.SuspendLayout();
             SuspendLayout();
             // 
@@ -147,11 +148,22 @@ namespace TalnoRel
             SetupInstructionsLabel.TabIndex = 14;
             SetupInstructionsLabel.Text = "Setup will install Cymezo® App in the following folder. To install in a different folder, click Browse and select another folder. \r\nClick Install to start the installation.\r\n";
             // 
+            // DesktopShortcutCheckBox
+            // 
+            DesktopShortcutCheckBox.AutoSize = true;
+            DesktopShortcutCheckBox.Location = new Point(54, 252);
+            DesktopShortcutCheckBox.Name = "DesktopShortcutCheckBox";
+            DesktopShortcutCheckBox.Size = new Size(163, 19);
+            DesktopShortcutCheckBox.TabIndex = 15;
+            DesktopShortcutCheckBox.Text = "Create a desktop shortcut";
+            DesktopShortcutCheckBox.UseVisualStyleBackColor = true;
+            // 
             // InstallLocation
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.Transparent;
+            Controls.Add(DesktopShortcutCheckBox);
             Controls.Add(SetupInstructionsLabel);
             Controls.Add(SpaceAvailableLabel);
             Controls.Add(SpaceRequiredLabel);
@@ -180,5 +192,6 @@ namespace TalnoRel
         private Label SpaceRequiredLabel;
         private Label SpaceAvailableLabel;
         private Label SetupInstructionsLabel;
+        private CheckBox DesktopShortcutCheckBox;
     }
 }

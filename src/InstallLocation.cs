@@ -87,7 +87,7 @@ namespace TalnoRel
 
         public bool ShouldCreateDesktopShortcut()
         {
-            return false;
+            return DesktopShortcutCheckBox.Checked;
         }
 
         /// <summary>

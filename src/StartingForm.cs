@@ -116,6 +116,7 @@ namespace TalnoRel
             // Every screen is a child of the form from the start; moving between screens only
             // changes which one is visible.
             Controls.Add(m_cancelScreen);
+            Controls.Add(m_languageSelectScreen);
             Controls.Add(m_welcomeScreen);
             Controls.Add(m_licenseScreen);
             Controls.Add(m_releaseNotesScreen);
@@ -123,6 +124,7 @@ namespace TalnoRel
             Controls.Add(m_installProgressScreen);
             Controls.Add(m_installationFinishedScreen);
 
+            m_languageSelectScreen.Dock = DockStyle.Fill;
             m_welcomeScreen.Dock = DockStyle.Fill;
             m_cancelScreen.Dock = DockStyle.Fill;
             m_licenseScreen.Dock = DockStyle.Fill;
@@ -132,6 +134,7 @@ namespace TalnoRel
             m_installationFinishedScreen.Dock = DockStyle.Fill;
 
             m_cancelScreen.Visible = false;
+            m_welcomeScreen.Visible = false;
             m_licenseScreen.Visible = false;
             m_releaseNotesScreen.Visible = false;
             m_installScreen.Visible = false;
@@ -140,9 +143,8 @@ namespace TalnoRel
 
             m_welcomeScreen.ResumeLayout(true);
 
-            // The welcome header was set above, so holding now records it, and cancelling from the
-            // welcome screen returns to this title.
-            HoldScreen(m_welcomeScreen);
+            // The wizard opens on the language screen; Select moves on to the welcome screen.
+            HoldScreen(m_languageSelectScreen);
         }
 
         /// <summary>
@@ -272,6 +274,9 @@ namespace TalnoRel
 
         void OnLanguageSelected()
         {
+            m_selectedLanguage = m_languageSelectScreen.GetSelectedLanguage();
+
+            ShowScreen(m_welcomeScreen, m_languageSelectScreen, "WELCOME TO CYMEZO® APP " + m_versionString + " SETUP", "");
         }
 
         /// <summary>
@@ -349,6 +354,11 @@ namespace TalnoRel
             fileSizes_kb /= 1024;
 
             RegWriter.WriteUninstallRegs(m_installScreen.GetInstallPath(), "CymezoApp.exe", (int)fileSizes_kb, m_versionString);
+
+            if (m_installScreen.ShouldCreateDesktopShortcut())
+            {
+                DesktopShortcutWriter.CreateDesktopShortcut(m_installScreen.GetInstallPath());
+            }
 
             ShowScreen(m_installationFinishedScreen, m_installProgressScreen, "FINISHED", "");
         }
