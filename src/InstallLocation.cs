@@ -56,7 +56,8 @@ namespace TalnoRel
         public string GetFreeSpaceForPath(string path)
         {
             // Get the drive letter from the path
-            string driveLetter = Path.GetPathRoot(path);
+            // net48's GetPathRoot throws for an empty or blank path, where newer .NET returns none.
+            string driveLetter = string.IsNullOrWhiteSpace(path) ? "" : Path.GetPathRoot(path);
 
             // Ensure the drive letter is valid
             string freeSpace = "Unknown";

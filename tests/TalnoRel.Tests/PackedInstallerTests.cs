@@ -1,0 +1,100 @@
+using System.Diagnostics;
+using System.Xml.Linq;
+using Packer;
+
+namespace TalnoRel.Tests
+{
+    /// <summary>
+    /// Packs the built installer and runs it as its own Mono process under the test's X display,
+    /// clicking through it with xdotool as a user would.
+    /// </summary>
+    public class PackedInstallerTests
+    {
+        // Points inside the window: the Next/Install button, the Select/Finish button, the path box
+        // and the desktop shortcut check box.
+        const string Next = "483 387", Finish = "583 387", PathBox = "303 202", ShortcutBox = "60 243";
+
+        static string Xdotool(string arguments)
+        {
+            var process = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true })!;
+            string output = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            Thread.Sleep(300);
+            return output.Trim();
+        }
+
+        static void WaitFor(Func<bool> condition)
+        {
+            var until = DateTime.Now.AddSeconds(60);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < until, "timed out");
+                Thread.Sleep(100);
+            }
+        }
+
+        static string RegistryValue(string registry, string key, string name)
+        {
+            var values = XDocument.Load(Path.Combine(registry, "LocalMachine", key, "values.xml"));
+            return values.Root!.Elements("value").Single(v => (string)v.Attribute("name")! == name).Value;
+        }
+
+        [Fact]
+        public void PackedInstallerInstallsItsFilesIntoTheTypedFolderAndMakesTheShortcut()
+        {
+            string root = Path.Combine(Wizard.TempRoot, "packed");
+            string desktop = Path.Combine(root, "Desktop");
+            Directory.CreateDirectory(desktop);
+            File.WriteAllText(Path.Combine(root, "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + desktop + "\"\n");
+            var app = new byte[200000];
+            new Random(2).NextBytes(app);
+            File.WriteAllBytes(Path.Combine(root, "CymezoApp.exe"), app);
+            File.WriteAllText(Path.Combine(root, "notes.txt"), "Ünïcode notes\n");
+
+            string binaries = Path.GetDirectoryName(typeof(PackedInstallerTests).Assembly.Location)!;
+            string installer = Path.Combine(binaries, "Setup-" + Guid.NewGuid().ToString("N") + ".exe");
+            InstallerPacker.Pack(Path.Combine(binaries, "TalnoRel.exe"), installer, new[] { Path.Combine(root, "CymezoApp.exe"), Path.Combine(root, "notes.txt") });
+
+            var start = new ProcessStartInfo("mono", "\"" + installer + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(root, "registry");
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = root;
+            using var process = Process.Start(start)!;
+            try
+            {
+                string window = Xdotool("search --sync --onlyvisible --name \"Install Cymezo\"").Split('\n')[0];
+                string folder = Path.Combine(root, "Typed Folder");
+
+                // Language, welcome, licence, release notes, then the install location.
+                foreach (string point in new[] { Finish, Next, Next, Next, ShortcutBox, PathBox })
+                {
+                    Xdotool("mousemove --window " + window + " " + point + " click 1");
+                }
+                Xdotool("key ctrl+a BackSpace");
+                Xdotool("type \"" + folder + "\"");
+                Xdotool("mousemove --window " + window + " " + Next + " click 1");
+
+                // The shortcut is written just before the finished screen shows.
+                WaitFor(() => File.Exists(Path.Combine(desktop, "Cymezo.lnk")));
+                Xdotool("mousemove --window " + window + " " + Finish + " click 1");
+                Assert.True(process.WaitForExit(30000), "Finish did not exit");
+
+                Assert.Equal(app, File.ReadAllBytes(Path.Combine(folder, "CymezoApp.exe")));
+                Assert.Equal("Ünïcode notes\n", File.ReadAllText(Path.Combine(folder, "notes.txt")));
+                string registry = Path.Combine(root, "registry");
+                Assert.Equal("195", RegistryValue(registry, "software/microsoft/windows/currentversion/uninstall/cymezo", "EstimatedSize"));
+                Assert.Equal("0.7.25.19", RegistryValue(registry, "software/microsoft/windows/currentversion/uninstall/cymezo", "DisplayVersion"));
+                Assert.Equal(Path.Combine(folder, "CymezoApp.exe"), RegistryValue(registry, "software/fenvarex/cymezo", ""));
+                Assert.Equal(new[] { "TargetPath=" + Path.Combine(folder, "CymezoApp.exe"), "WorkingDirectory=" + folder },
+                    File.ReadAllLines(Path.Combine(desktop, "Cymezo.lnk")).Take(2));
+            }
+            finally
+            {
+                if (!process.HasExited)
+                {
+                    process.Kill();
+                }
+                File.Delete(installer);
+            }
+        }
+    }
+}
