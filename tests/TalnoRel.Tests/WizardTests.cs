@@ -123,7 +123,7 @@ namespace TalnoRel.Tests
             var app = new byte[2999000];
             new Random(1).NextBytes(app);
             var readme = new byte[1000];
-            wizard.LoadPackage(("CymezoApp.exe", app), ("readme.txt", readme));
+            wizard.LoadPackage(("empty.dat", new byte[0]), ("CymezoApp.exe", app), ("readme.txt", readme));
             string folder = Path.Combine(Wizard.TempRoot, "Install Here");
             var progress = wizard.Get<InstallationScreen>("m_installProgressScreen");
 
@@ -134,6 +134,7 @@ namespace TalnoRel.Tests
             Assert.Equal("FINISHED", wizard.Header);
             Assert.Equal(app, File.ReadAllBytes(Path.Combine(folder, "CymezoApp.exe")));
             Assert.Equal(readme, File.ReadAllBytes(Path.Combine(folder, "readme.txt")));
+            Assert.Empty(File.ReadAllBytes(Path.Combine(folder, "empty.dat")));
             Assert.Equal(100, Wizard.Get<ProgressBar>(progress, "InstallProgressBar").Value);
             Assert.Equal("100%", Wizard.Get<Label>(progress, "PercentageLabel").Text);
             Assert.Equal("readme.txt", Wizard.Get<Label>(progress, "FileNameLabel").Text);
