@@ -39,6 +39,39 @@ namespace TalnoRel.Tests
             return values.Root!.Elements("value").Single(v => (string)v.Attribute("name")! == name).Value;
         }
 
+        static readonly string Binaries = Path.GetDirectoryName(typeof(PackedInstallerTests).Assembly.Location)!;
+
+        /// <summary>
+        /// Packs the files into a copy of the template beside its DLLs and starts it with its
+        /// registry and desktop under root. Returns the process and its window.
+        /// </summary>
+        static (Process process, string window) StartInstaller(string root, string installer, params string[] files)
+        {
+            InstallerPacker.Pack(Path.Combine(Binaries, "TalnoRel.exe"), installer, files);
+            var start = new ProcessStartInfo("mono", "\"" + installer + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(root, "registry");
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = root;
+            var process = Process.Start(start)!;
+            return (process, Xdotool("search --sync --onlyvisible --name \"Install Cymezo\"").Split('\n')[0]);
+        }
+
+        static void Stop(Process process, string installer)
+        {
+            if (!process.HasExited)
+            {
+                process.Kill();
+            }
+            File.Delete(installer);
+        }
+
+        static void Click(string window, params string[] points)
+        {
+            foreach (string point in points)
+            {
+                Xdotool("mousemove --window " + window + " " + point + " click 1");
+            }
+        }
+
         [Fact]
         public void PackedInstallerInstallsItsFilesIntoTheTypedFolderAndMakesTheShortcut()
         {
@@ -51,31 +84,21 @@ namespace TalnoRel.Tests
             File.WriteAllBytes(Path.Combine(root, "CymezoApp.exe"), app);
             File.WriteAllText(Path.Combine(root, "notes.txt"), "Ünïcode notes\n");
 
-            string binaries = Path.GetDirectoryName(typeof(PackedInstallerTests).Assembly.Location)!;
-            string installer = Path.Combine(binaries, "Setup-" + Guid.NewGuid().ToString("N") + ".exe");
-            InstallerPacker.Pack(Path.Combine(binaries, "TalnoRel.exe"), installer, new[] { Path.Combine(root, "CymezoApp.exe"), Path.Combine(root, "notes.txt") });
-
-            var start = new ProcessStartInfo("mono", "\"" + installer + "\"") { UseShellExecute = false };
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(root, "registry");
-            start.EnvironmentVariables["XDG_CONFIG_HOME"] = root;
-            using var process = Process.Start(start)!;
+            string installer = Path.Combine(Binaries, "Setup-" + Guid.NewGuid().ToString("N") + ".exe");
+            var (process, window) = StartInstaller(root, installer, Path.Combine(root, "CymezoApp.exe"), Path.Combine(root, "notes.txt"));
             try
             {
-                string window = Xdotool("search --sync --onlyvisible --name \"Install Cymezo\"").Split('\n')[0];
                 string folder = Path.Combine(root, "Typed Folder");
 
                 // Language, welcome, licence, release notes, then the install location.
-                foreach (string point in new[] { Finish, Next, Next, Next, ShortcutBox, PathBox })
-                {
-                    Xdotool("mousemove --window " + window + " " + point + " click 1");
-                }
+                Click(window, Finish, Next, Next, Next, ShortcutBox, PathBox);
                 Xdotool("key ctrl+a BackSpace");
                 Xdotool("type \"" + folder + "\"");
-                Xdotool("mousemove --window " + window + " " + Next + " click 1");
+                Click(window, Next);
 
                 // The shortcut is written just before the finished screen shows.
                 WaitFor(() => File.Exists(Path.Combine(desktop, "Cymezo.lnk")));
-                Xdotool("mousemove --window " + window + " " + Finish + " click 1");
+                Click(window, Finish);
                 Assert.True(process.WaitForExit(30000), "Finish did not exit");
 
                 Assert.Equal(app, File.ReadAllBytes(Path.Combine(folder, "CymezoApp.exe")));
@@ -89,11 +112,27 @@ namespace TalnoRel.Tests
             }
             finally
             {
-                if (!process.HasExited)
-                {
-                    process.Kill();
-                }
-                File.Delete(installer);
+                Stop(process, installer);
+            }
+        }
+
+        [Fact]
+        public void CancelThenYesEndsTheInstaller()
+        {
+            string root = Path.Combine(Wizard.TempRoot, "cancelled");
+            Directory.CreateDirectory(root);
+            string installer = Path.Combine(Binaries, "Setup-" + Guid.NewGuid().ToString("N") + ".exe");
+            var (process, window) = StartInstaller(root, installer);
+            try
+            {
+                // Select, then Cancel on the welcome screen, then Yes.
+                Click(window, Finish, Finish, Next);
+
+                Assert.True(process.WaitForExit(30000), "Yes did not exit");
+            }
+            finally
+            {
+                Stop(process, installer);
             }
         }
     }
