@@ -52,7 +52,10 @@ namespace TalnoRel.Tests
             start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(root, "registry");
             start.EnvironmentVariables["XDG_CONFIG_HOME"] = root;
             var process = Process.Start(start)!;
-            return (process, Xdotool("search --sync --onlyvisible --name \"Install Cymezo\"").Split('\n')[0]);
+            string window = Xdotool("search --sync --onlyvisible --name \"Install Cymezo\"").Split('\n')[0];
+            // Gives the new window time to take input.
+            Thread.Sleep(1000);
+            return (process, window);
         }
 
         static void Stop(Process process, string installer)

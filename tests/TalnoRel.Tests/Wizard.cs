@@ -114,6 +114,8 @@ namespace TalnoRel.Tests
         {
             Get<FileData>("m_fileData").m_reader.Close();
             Form.Dispose();
+            // Lets Mono destroy the window, so that no other "Install Cymezo" window stays on screen.
+            Application.DoEvents();
         }
     }
 }
