@@ -1,4 +1,3 @@
-using TalnoRel;
 using static TalnoRel.InstallLocation;
 
 namespace TalnoRel.Tests

@@ -1,7 +1,6 @@
 using System.IO.Compression;
 using System.Reflection;
 using TalnoRel.DataStructures;
-using TalnoRel;
 
 namespace TalnoRel.Tests
 {
