@@ -23,16 +23,6 @@ namespace TalnoRel.Tests
             return output.Trim();
         }
 
-        static void WaitFor(Func<bool> condition)
-        {
-            var until = DateTime.Now.AddSeconds(60);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < until, "timed out");
-                Thread.Sleep(100);
-            }
-        }
-
         static string RegistryValue(string registry, string key, string name)
         {
             var values = XDocument.Load(Path.Combine(registry, "LocalMachine", key, "values.xml"));
@@ -100,7 +90,7 @@ namespace TalnoRel.Tests
                 Click(window, Next);
 
                 // The shortcut is written just before the finished screen shows.
-                WaitFor(() => File.Exists(Path.Combine(desktop, "Cymezo.lnk")));
+                Wizard.WaitFor(() => File.Exists(Path.Combine(desktop, "Cymezo.lnk")));
                 Click(window, Finish);
                 Assert.True(process.WaitForExit(30000), "Finish did not exit");
 

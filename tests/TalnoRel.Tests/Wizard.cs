@@ -98,7 +98,7 @@ namespace TalnoRel.Tests
 
         public string Header => Get<Label>("HeaderTitle").Text;
 
-        public void WaitFor(Func<bool> condition)
+        public static void WaitFor(Func<bool> condition)
         {
             var until = DateTime.Now.AddSeconds(30);
             while (!condition())

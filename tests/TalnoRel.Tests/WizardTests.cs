@@ -128,7 +128,7 @@ namespace TalnoRel.Tests
 
             Wizard.Get<TextBox>(wizard.Get<Control>("m_installScreen"), "PathBox").Text = folder;
             wizard.Click("m_installScreen", "InstallButton");
-            wizard.WaitFor(() => wizard.Showing is InstallationFinishedScreen);
+            Wizard.WaitFor(() => wizard.Showing is InstallationFinishedScreen);
 
             Assert.Equal("FINISHED", wizard.Header);
             Assert.Equal(app, File.ReadAllBytes(Path.Combine(folder, "CymezoApp.exe")));
