@@ -141,7 +141,7 @@ namespace TalnoRel
             m_installProgressScreen.Visible = false;
             m_installationFinishedScreen.Visible = false;
 
-            m_welcomeScreen.ResumeLayout(true);
+            ResumeLayout(true);
 
             // The wizard opens on the language screen; Select moves on to the welcome screen.
             HoldScreen(m_languageSelectScreen);

@@ -10,9 +10,9 @@ namespace TalnoRel.Tests
     /// </summary>
     public class PackedInstallerTests
     {
-        // Points inside the window: the Next/Install button, the Select/Finish button, the path box
-        // and the desktop shortcut check box.
-        const string Next = "483 387", Finish = "583 387", PathBox = "303 202", ShortcutBox = "60 243";
+        // Points inside the window: the language screen's Select button, the Next/Install button, the
+        // Cancel/Finish button, the path box and the desktop shortcut check box.
+        const string Select = "583 387", Next = "483 351", Finish = "583 351", PathBox = "303 202", ShortcutBox = "60 243";
 
         static string Xdotool(string arguments)
         {
@@ -84,7 +84,7 @@ namespace TalnoRel.Tests
                 string folder = Path.Combine(root, "Typed Folder");
 
                 // Language, welcome, licence, release notes, then the install location.
-                Click(window, Finish, Next, Next, Next, ShortcutBox, PathBox);
+                Click(window, Select, Next, Next, Next, ShortcutBox, PathBox);
                 Xdotool("key ctrl+a BackSpace");
                 Xdotool("type \"" + folder + "\"");
                 Click(window, Next);
@@ -119,7 +119,7 @@ namespace TalnoRel.Tests
             try
             {
                 // Select, then Cancel on the welcome screen, then Yes.
-                Click(window, Finish, Finish, Next);
+                Click(window, Select, Finish, Next);
 
                 Assert.True(process.WaitForExit(30000), "Yes did not exit");
             }

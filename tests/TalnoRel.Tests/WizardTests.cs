@@ -25,6 +25,8 @@ namespace TalnoRel.Tests
             wizard.Click("m_languageSelectScreen", "SelectButton");
 
             Assert.IsType<WelcomeScreen>(wizard.Showing);
+            // The form's layout is resumed, so the docked screen fills it.
+            Assert.Equal(wizard.Form.ClientSize, wizard.Showing.Size);
             Assert.StartsWith("WELCOME TO CYMEZO® APP", wizard.Header);
             Assert.Equal("Japanese", wizard.Get<string>("m_selectedLanguage"));
         }
