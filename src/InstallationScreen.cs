@@ -100,7 +100,10 @@ namespace TalnoRel
                 memStream.Close();
                 memStream2.Close();
                 writer.Close();
-                progress.Report(new ProgressInfo { m_percent = 100, m_individualPercent = 100, m_fileName = fileName });
+                // The overall percent counts the bytes written so far; a package of empty files only
+                // is done at once.
+                oldPercent = totalSize == 0 ? 100 : (int)((count * 100) / totalSize);
+                progress.Report(new ProgressInfo { m_percent = oldPercent, m_individualPercent = 100, m_fileName = fileName });
             }
         }
         private static string GetEntryPath(string installPath, string entryName)

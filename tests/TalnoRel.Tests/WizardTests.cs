@@ -149,5 +149,27 @@ namespace TalnoRel.Tests
             // The desktop shortcut box was left unchecked.
             Assert.False(File.Exists(Path.Combine(Wizard.Desktop, "Cymezo.lnk")));
         }
+    
+        sealed class Recorder<T> : List<T>, IProgress<T>
+        {
+            public void Report(T value) => Add(value);
+        }
+
+        [Fact]
+        public void OverallProgressOnlyRisesFromFileToFile()
+        {
+            using var wizard = new Wizard();
+            wizard.LoadPackage(("a.txt", new byte[300]), ("b.txt", new byte[100]));
+            var fileData = wizard.Get<DataStructures.FileData>("m_fileData");
+            fileData.m_installPath = Directory.CreateDirectory(Path.Combine(Wizard.TempRoot, "progress")).FullName;
+            var info = typeof(InstallationScreen).GetNestedType("ProgressInfo", System.Reflection.BindingFlags.NonPublic)!;
+            var recorder = (System.Collections.IList)Activator.CreateInstance(typeof(Recorder<>).MakeGenericType(info))!;
+
+            Wizard.Call(typeof(InstallationScreen), "InstallJob", wizard.Get<InstallationScreen>("m_installProgressScreen"), fileData, recorder);
+
+            var percents = recorder.Cast<object>().Select(report => (int)info.GetField("m_percent")!.GetValue(report)!).ToList();
+            Assert.Equal(percents.OrderBy(percent => percent), percents);
+            Assert.Equal(100, percents.Last());
+        }
     }
 }
