@@ -37,7 +37,16 @@ namespace TalnoRel
 
         /// <summary>Base font size, scaled by the current DPI when rendering.</summary>
         [System.ComponentModel.DefaultValue(13f)]
-        public float BaseFontSize { get; set; } = 13f;
+        public float BaseFontSize
+        {
+            get;
+            set
+            {
+                field = value;
+                InvalidateRender();
+                Invalidate();
+            }
+        } = 13f;
 
         protected override void Dispose(bool disposing)
         {
@@ -63,6 +72,20 @@ namespace TalnoRel
         protected override void OnFontChanged(EventArgs e)
         {
             base.OnFontChanged(e);
+            InvalidateRender();
+            Invalidate();
+        }
+
+        protected override void OnForeColorChanged(EventArgs e)
+        {
+            base.OnForeColorChanged(e);
+            InvalidateRender();
+            Invalidate();
+        }
+
+        protected override void OnBackColorChanged(EventArgs e)
+        {
+            base.OnBackColorChanged(e);
             InvalidateRender();
             Invalidate();
         }

@@ -110,7 +110,7 @@ namespace TalnoRel
 
         private void BrowseButton_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+            using FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             folderBrowserDialog.Multiselect = false;
             DialogResult result = folderBrowserDialog.ShowDialog();
             if (result == DialogResult.OK)
