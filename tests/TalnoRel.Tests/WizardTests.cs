@@ -149,7 +149,7 @@ namespace TalnoRel.Tests
             // The desktop shortcut box was left unchecked.
             Assert.False(File.Exists(Path.Combine(Wizard.Desktop, "Cymezo.lnk")));
         }
-    
+
         sealed class Recorder<T> : List<T>, IProgress<T>
         {
             public void Report(T value) => Add(value);
