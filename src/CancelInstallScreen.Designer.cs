@@ -30,7 +30,7 @@ namespace TalnoRel
         {
             YesButton = new Button();
             NoButton = new Button();
-            label1 = new Label();
+            CancelQuestionLabel = new Label();
             SuspendLayout();
             // 
             // YesButton
@@ -61,23 +61,23 @@ namespace TalnoRel
             NoButton.UseVisualStyleBackColor = false;
             NoButton.Click += NoButton_Click;
             // 
-            // label1
+            // CancelQuestionLabel
             // 
-            label1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            label1.AutoSize = true;
-            label1.ForeColor = Color.FromArgb(205, 205, 205);
-            label1.Location = new Point(222, 226);
-            label1.Name = "label1";
-            label1.Size = new Size(242, 15);
-            label1.TabIndex = 13;
-            label1.Text = "Do you really want to cancel the installation?";
+            CancelQuestionLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            CancelQuestionLabel.AutoSize = true;
+            CancelQuestionLabel.ForeColor = Color.FromArgb(205, 205, 205);
+            CancelQuestionLabel.Location = new Point(222, 226);
+            CancelQuestionLabel.Name = "CancelQuestionLabel";
+            CancelQuestionLabel.Size = new Size(242, 15);
+            CancelQuestionLabel.TabIndex = 13;
+            CancelQuestionLabel.Text = "Do you really want to cancel the installation?";
             // 
             // CancelInstallScreen
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.Transparent;
-            Controls.Add(label1);
+            Controls.Add(CancelQuestionLabel);
             Controls.Add(YesButton);
             Controls.Add(NoButton);
             Name = "CancelInstallScreen";
@@ -90,6 +90,6 @@ namespace TalnoRel
 
         private Button YesButton;
         private Button NoButton;
-        private Label label1;
+        private Label CancelQuestionLabel;
     }
 }

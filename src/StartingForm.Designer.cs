@@ -29,23 +29,23 @@ namespace TalnoRel
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(StartingForm));
-            pictureBox1 = new PictureBox();
+            LogoPictureBox = new PictureBox();
             HeaderTitle = new Label();
             HeaderSubTitle = new Label();
-            ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)LogoPictureBox).BeginInit();
             SuspendLayout();
             // 
-            // pictureBox1
+            // LogoPictureBox
             // 
-            pictureBox1.BackColor = Color.Transparent;
-            pictureBox1.BackgroundImageLayout = ImageLayout.None;
-            pictureBox1.Image = (Image)resources.GetObject("pictureBox1.Image");
-            pictureBox1.Location = new Point(1, 2);
-            pictureBox1.Name = "pictureBox1";
-            pictureBox1.Size = new Size(64, 64);
-            pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
-            pictureBox1.TabIndex = 0;
-            pictureBox1.TabStop = false;
+            LogoPictureBox.BackColor = Color.Transparent;
+            LogoPictureBox.BackgroundImageLayout = ImageLayout.None;
+            LogoPictureBox.Image = (Image)resources.GetObject("LogoPictureBox.Image");
+            LogoPictureBox.Location = new Point(1, 2);
+            LogoPictureBox.Name = "LogoPictureBox";
+            LogoPictureBox.Size = new Size(64, 64);
+            LogoPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+            LogoPictureBox.TabIndex = 0;
+            LogoPictureBox.TabStop = false;
             // 
             // HeaderTitle
             // 
@@ -80,7 +80,7 @@ namespace TalnoRel
             ClientSize = new Size(674, 457);
             Controls.Add(HeaderSubTitle);
             Controls.Add(HeaderTitle);
-            Controls.Add(pictureBox1);
+            Controls.Add(LogoPictureBox);
             DoubleBuffered = true;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             Icon = (Icon)resources.GetObject("$this.Icon");
@@ -88,14 +88,14 @@ namespace TalnoRel
             Name = "StartingForm";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Cymezo";
-            ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
+            ((System.ComponentModel.ISupportInitialize)LogoPictureBox).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }
 
         #endregion
 
-        private PictureBox pictureBox1;
+        private PictureBox LogoPictureBox;
         private Label HeaderTitle;
         private Label HeaderSubTitle;
     }
