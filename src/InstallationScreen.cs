@@ -74,9 +74,9 @@ namespace TalnoRel
                 var memStream = new MemoryStream(readData);
                 var gzipStream = new GZipStream(memStream, CompressionMode.Decompress);
 
-                var memStream2 = new MemoryStream();
-                gzipStream.CopyTo(memStream2);
-                memStream2.Seek(0, SeekOrigin.Begin);
+                var decompressedStream = new MemoryStream();
+                gzipStream.CopyTo(decompressedStream);
+                decompressedStream.Seek(0, SeekOrigin.Begin);
                 // Zero-size entries skip this loop. An empty file is still created, and neither
                 // division ever sees a zero total.
                 for (uint j = 0; j < entry.m_size; ++j)
@@ -92,13 +92,13 @@ namespace TalnoRel
                         progress.Report(new ProgressInfo { m_percent = newPercent, m_individualPercent = newPercentIndividual, m_fileName = fileName });
                     }
 
-                    byte readByte = (byte)memStream2.ReadByte();
+                    byte readByte = (byte)decompressedStream.ReadByte();
                     writer.Write(readByte);
                     ++count;
 
                 }
                 memStream.Close();
-                memStream2.Close();
+                decompressedStream.Close();
                 writer.Close();
                 // The overall percent counts the bytes written so far; a package of empty files only
                 // is done at once.
