@@ -43,14 +43,14 @@ namespace TalnoRel
         /// </summary>
         const ulong MAGIC = 11672255790918210030UL;
 
-        string m_selectedLanguage = "English";
+        string m_selectedLanguage = LANG_ENGLISH;
 
         CancelInstallScreen m_cancelScreen = new();
         LanguageSelect m_languageSelectScreen = new();
         WelcomeScreen m_welcomeScreen = new();
         License m_licenseScreen = new();
         ReleaseNotes m_releaseNotesScreen = new();
-        InstallLocation m_installScreen = new();
+        InstallLocation m_installLocationScreen = new();
         InstallationScreen m_installProgressScreen = new();
         InstallationFinishedScreen m_installationFinishedScreen = new();
 
@@ -97,10 +97,10 @@ namespace TalnoRel
             m_releaseNotesScreen.OnCancelButtonClicked += OnCancelInstall;
             m_releaseNotesScreen.PreRender();
 
-            m_installScreen.OnBackButtonClicked += OnInstallScreenBackButtonPressed;
-            m_installScreen.OnCancelButtonClicked += OnCancelInstall;
-            m_installScreen.OnInstallButtonClicked += OnInstallScreenInstallButtonPressed;
-            m_installScreen.SetFileData(m_fileData);
+            m_installLocationScreen.OnBackButtonClicked += OnInstallLocationScreenBackButtonPressed;
+            m_installLocationScreen.OnCancelButtonClicked += OnCancelInstall;
+            m_installLocationScreen.OnInstallButtonClicked += OnInstallLocationScreenInstallButtonPressed;
+            m_installLocationScreen.SetFileData(m_fileData);
 
             m_installProgressScreen.OnCancelButtonClicked += OnCancelInstall;
             m_installProgressScreen.OnInstallationFinished += OnInstallCompleted;
@@ -120,7 +120,7 @@ namespace TalnoRel
             Controls.Add(m_welcomeScreen);
             Controls.Add(m_licenseScreen);
             Controls.Add(m_releaseNotesScreen);
-            Controls.Add(m_installScreen);
+            Controls.Add(m_installLocationScreen);
             Controls.Add(m_installProgressScreen);
             Controls.Add(m_installationFinishedScreen);
 
@@ -129,7 +129,7 @@ namespace TalnoRel
             m_cancelScreen.Dock = DockStyle.Fill;
             m_licenseScreen.Dock = DockStyle.Fill;
             m_releaseNotesScreen.Dock = DockStyle.Fill;
-            m_installScreen.Dock = DockStyle.Fill;
+            m_installLocationScreen.Dock = DockStyle.Fill;
             m_installProgressScreen.Dock = DockStyle.Fill;
             m_installationFinishedScreen.Dock = DockStyle.Fill;
 
@@ -137,7 +137,7 @@ namespace TalnoRel
             m_welcomeScreen.Visible = false;
             m_licenseScreen.Visible = false;
             m_releaseNotesScreen.Visible = false;
-            m_installScreen.Visible = false;
+            m_installLocationScreen.Visible = false;
             m_installProgressScreen.Visible = false;
             m_installationFinishedScreen.Visible = false;
 
@@ -317,24 +317,24 @@ namespace TalnoRel
 
         void OnReleaseNotesNextButtonPressed()
         {
-            ShowScreen(m_installScreen, m_releaseNotesScreen, "CHOOSE INSTALL LOCATION", "Choose the folder in which to install Cymezo® App");
+            ShowScreen(m_installLocationScreen, m_releaseNotesScreen, "CHOOSE INSTALL LOCATION", "Choose the folder in which to install Cymezo® App");
         }
 
-        void OnInstallScreenBackButtonPressed()
+        void OnInstallLocationScreenBackButtonPressed()
         {
-            ShowScreen(m_releaseNotesScreen, m_installScreen, "RELEASE NOTES", "Please read carefully before proceeding.");
+            ShowScreen(m_releaseNotesScreen, m_installLocationScreen, "RELEASE NOTES", "Please read carefully before proceeding.");
         }
 
-        async Task OnInstallScreenInstallButtonPressed()
+        async Task OnInstallLocationScreenInstallButtonPressed()
         {
-            m_installScreen.GetInstallPath();
+            m_installLocationScreen.GetInstallPath();
 
             HeaderTitle.Text = "INSTALLING...";
             HeaderSubTitle.Text = "Installation in in progress.";
 
-            ShowScreen(m_installProgressScreen, m_installScreen, "INSTALLING...", "Installation in in progress.");
+            ShowScreen(m_installProgressScreen, m_installLocationScreen, "INSTALLING...", "Installation in in progress.");
 
-            await m_installProgressScreen.DoInstallation(m_installScreen.GetInstallPath());
+            await m_installProgressScreen.DoInstallation(m_installLocationScreen.GetInstallPath());
         }
 
         async Task OnInstallCompleted()
@@ -353,11 +353,11 @@ namespace TalnoRel
 
             fileSizes_kb /= 1024;
 
-            RegWriter.WriteUninstallRegs(m_installScreen.GetInstallPath(), "CymezoApp.exe", (int)fileSizes_kb, m_versionString);
+            RegWriter.WriteUninstallRegs(m_installLocationScreen.GetInstallPath(), "CymezoApp.exe", (int)fileSizes_kb, m_versionString);
 
-            if (m_installScreen.ShouldCreateDesktopShortcut())
+            if (m_installLocationScreen.ShouldCreateDesktopShortcut())
             {
-                DesktopShortcutWriter.CreateDesktopShortcut(m_installScreen.GetInstallPath());
+                DesktopShortcutWriter.CreateDesktopShortcut(m_installLocationScreen.GetInstallPath());
             }
 
             ShowScreen(m_installationFinishedScreen, m_installProgressScreen, "FINISHED", "");

@@ -90,7 +90,7 @@ namespace TalnoRel.Tests
         public void InstallLocationShowsTheDefaultFolderAndUpdatesOnTyping()
         {
             using var wizard = OpenAt(("m_welcomeScreen", "NextButton"), ("m_licenseScreen", "AgreeButton"), ("m_releaseNotesScreen", "NextButton"));
-            var screen = wizard.Get<InstallLocation>("m_installScreen");
+            var screen = wizard.Get<InstallLocation>("m_installLocationScreen");
             var available = Wizard.Get<Label>(screen, "SpaceAvailableLabel");
 
             // The Windows default has no root on Linux.
@@ -128,8 +128,8 @@ namespace TalnoRel.Tests
             string folder = Path.Combine(Wizard.TempRoot, "Install Here");
             var progress = wizard.Get<InstallationScreen>("m_installProgressScreen");
 
-            Wizard.Get<TextBox>(wizard.Get<Control>("m_installScreen"), "PathBox").Text = folder;
-            wizard.Click("m_installScreen", "InstallButton");
+            Wizard.Get<TextBox>(wizard.Get<Control>("m_installLocationScreen"), "PathBox").Text = folder;
+            wizard.Click("m_installLocationScreen", "InstallButton");
             Wizard.WaitFor(() => wizard.Showing is InstallationFinishedScreen);
 
             Assert.Equal("FINISHED", wizard.Header);
