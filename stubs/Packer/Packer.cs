@@ -45,13 +45,7 @@ namespace Packer
             foreach (string file in fileList)
             {
                 byte[] data = File.ReadAllBytes(file);
-                var compressed = new MemoryStream();
-                using (var gzip = new GZipStream(compressed, CompressionMode.Compress))
-                {
-                    gzip.Write(data, 0, data.Length);
-                }
-
-                byte[] compressedData = compressed.ToArray();
+                byte[] compressedData = Compress(data);
                 byte[] name = Encoding.UTF8.GetBytes(Path.GetFileName(file));
 
                 tableWriter.Write((uint)compressedData.Length);
@@ -69,6 +63,19 @@ namespace Packer
             output.Write(MAGIC);
             output.Write(0L);
             output.Write(0L);
+        }
+
+        /// <summary>
+        /// One file's data as the package stores it: gzip-compressed.
+        /// </summary>
+        public static byte[] Compress(byte[] data)
+        {
+            var compressed = new MemoryStream();
+            using (var gzip = new GZipStream(compressed, CompressionMode.Compress))
+            {
+                gzip.Write(data, 0, data.Length);
+            }
+            return compressed.ToArray();
         }
     }
 }

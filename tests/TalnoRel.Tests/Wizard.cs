@@ -1,4 +1,3 @@
-using System.IO.Compression;
 using System.Reflection;
 using TalnoRel.DataStructures;
 
@@ -54,12 +53,7 @@ namespace TalnoRel.Tests
             var package = new MemoryStream();
             foreach (var (name, data) in files)
             {
-                var compressed = new MemoryStream();
-                using (var gzip = new GZipStream(compressed, CompressionMode.Compress))
-                {
-                    gzip.Write(data, 0, data.Length);
-                }
-                byte[] bytes = compressed.ToArray();
+                byte[] bytes = Packer.InstallerPacker.Compress(data);
                 fileData.m_entries.Add(new FileEntry { m_compressedSize = (uint)bytes.Length, m_size = (uint)data.Length, m_offset = (ulong)package.Position, m_name = name });
                 package.Write(bytes, 0, bytes.Length);
             }
